@@ -1,0 +1,23 @@
+namespace BrideMex.ClientSdk.Customer.V1
+{
+    public partial class CallbackClient(string baseUrl, HttpClient httpClient) : ClientBase(baseUrl, httpClient), ICallbackClient
+    {
+        public Task<Response<InitiateCallbackResultDto, InitiateCallbackErrorCodes>> InitiateAsync(InitiateCallbackRequest body) => InitiateAsync(body, default);
+        public Task<Response<InitiateCallbackResultDto, InitiateCallbackErrorCodes>> InitiateAsync(InitiateCallbackRequest body, CancellationToken cancellationToken) => SendAsync(new { body }, cancellationToken);
+
+        public Task<Response<CancelCallbackErrorCodes>> CancelAsync(long callbackId) => CancelAsync(callbackId, default);
+        public Task<Response<CancelCallbackErrorCodes>> CancelAsync(long callbackId, CancellationToken cancellationToken) => SendAsync(new { callbackId }, cancellationToken);
+    }
+
+    public enum CancelCallbackErrorCodes { }
+
+    public enum InitiateCallbackErrorCodes { }
+
+    public class InitiateCallbackRequest
+    {
+    }
+
+    public class InitiateCallbackResultDto
+    {
+    }
+}

@@ -1,0 +1,23 @@
+namespace BrideMex.ClientSdk.Customer.V1
+{
+    public partial class CurrenciesClient(string baseUrl, HttpClient httpClient) : ClientBase(baseUrl, httpClient), ICurrenciesClient
+    {
+        public Task<Response<GetCurrencyListDto, GetCurrencyListErrorCodes>> CurrenciesAsync() => CurrenciesAsync(default);
+        public Task<Response<GetCurrencyListDto, GetCurrencyListErrorCodes>> CurrenciesAsync(CancellationToken cancellationToken) => SendAsync(null, cancellationToken);
+
+        public Task<Response<ExchangeMoneyResult, ExchangeMoneyErrorCodes>> ExchangeMoneyAsync(decimal? amount, string srcCurrency, string dstCurrency) => ExchangeMoneyAsync(amount, srcCurrency, dstCurrency, default);
+        public Task<Response<ExchangeMoneyResult, ExchangeMoneyErrorCodes>> ExchangeMoneyAsync(decimal? amount, string srcCurrency, string dstCurrency, CancellationToken cancellationToken) => SendAsync(new { amount, srcCurrency, dstCurrency }, cancellationToken);
+    }
+
+    public enum ExchangeMoneyErrorCodes { }
+
+    public class ExchangeMoneyResult
+    {
+    }
+
+    public class GetCurrencyListDto
+    {
+    }
+
+    public enum GetCurrencyListErrorCodes { }
+}

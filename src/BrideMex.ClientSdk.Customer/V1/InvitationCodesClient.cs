@@ -1,0 +1,55 @@
+namespace BrideMex.ClientSdk.Customer.V1
+{
+    public partial class InvitationCodesClient(string baseUrl, HttpClient httpClient) : ClientBase(baseUrl, httpClient), IInvitationCodesClient
+    {
+        public Task<Response<GetInvitationCodesResultDto, GetInvitationCodesErrorCodes>> InvitationCodesGetAsync(DateTimeOffset? fromDate, DateTimeOffset? toDate, string code, int? pageSize, int? pageNumber) => InvitationCodesGetAsync(fromDate, toDate, code, pageSize, pageNumber, default);
+        public Task<Response<GetInvitationCodesResultDto, GetInvitationCodesErrorCodes>> InvitationCodesGetAsync(DateTimeOffset? fromDate, DateTimeOffset? toDate, string code, int? pageSize, int? pageNumber, CancellationToken cancellationToken) => SendAsync(new { fromDate, toDate, code, pageSize, pageNumber }, cancellationToken);
+
+        public Task<Response<GenerateInvitationCodeErrorCodes>> InvitationCodesPostAsync(GenerateInvitationCodeRequest body) => InvitationCodesPostAsync(body, default);
+        public Task<Response<GenerateInvitationCodeErrorCodes>> InvitationCodesPostAsync(GenerateInvitationCodeRequest body, CancellationToken cancellationToken) => SendAsync(new { body }, cancellationToken);
+
+        public Task<Response<CheckInvitationCodeResultDto, CheckInvitationCodeErrorCodes>> CheckAsync(string invitationCode) => CheckAsync(invitationCode, default);
+        public Task<Response<CheckInvitationCodeResultDto, CheckInvitationCodeErrorCodes>> CheckAsync(string invitationCode, CancellationToken cancellationToken) => SendAsync(new { invitationCode }, cancellationToken);
+
+        public Task<Response<EditInvitationCodeErrorCodes>> InvitationCodesPutAsync(Guid id, EditInvitationCodeRequest body) => InvitationCodesPutAsync(id, body, default);
+        public Task<Response<EditInvitationCodeErrorCodes>> InvitationCodesPutAsync(Guid id, EditInvitationCodeRequest body, CancellationToken cancellationToken) => SendAsync(new { id, body }, cancellationToken);
+
+        public Task<Response<DeleteInvitationCodeErrorCodes>> InvitationCodesDeleteAsync(Guid id) => InvitationCodesDeleteAsync(id, default);
+        public Task<Response<DeleteInvitationCodeErrorCodes>> InvitationCodesDeleteAsync(Guid id, CancellationToken cancellationToken) => SendAsync(new { id }, cancellationToken);
+
+        public Task<Response<GetCommissionPlansResultDto, GetCommissionPlansErrorCodes>> CommissionPlansAsync() => CommissionPlansAsync(default);
+        public Task<Response<GetCommissionPlansResultDto, GetCommissionPlansErrorCodes>> CommissionPlansAsync(CancellationToken cancellationToken) => SendAsync(null, cancellationToken);
+    }
+
+    public enum CheckInvitationCodeErrorCodes { }
+
+    public class CheckInvitationCodeResultDto
+    {
+    }
+
+    public enum DeleteInvitationCodeErrorCodes { }
+
+    public enum EditInvitationCodeErrorCodes { }
+
+    public class EditInvitationCodeRequest
+    {
+    }
+
+    public enum GenerateInvitationCodeErrorCodes { }
+
+    public class GenerateInvitationCodeRequest
+    {
+    }
+
+    public enum GetCommissionPlansErrorCodes { }
+
+    public class GetCommissionPlansResultDto
+    {
+    }
+
+    public enum GetInvitationCodesErrorCodes { }
+
+    public class GetInvitationCodesResultDto
+    {
+    }
+}
