@@ -9,6 +9,8 @@ namespace BrideMex.ClientSdk.Customer.Tests
     {
         public Store Store => Services.GetRequiredService<Store>();
 
+        public User Me(HttpClient http) => Store.Devices.Values.Single(d => d.User != null && d.AccessToken == http.DefaultRequestHeaders.Authorization.Parameter).User;
+
         public T Client<T>(HttpClient http) => (T)Activator.CreateInstance(typeof(T), "http://localhost", http);
 
         public string LastCode(string to) => Store.Outbox.Last(m => m.To == to).Text[^6..];
