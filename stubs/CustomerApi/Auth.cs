@@ -75,7 +75,7 @@ namespace CustomerApi
                 return Ok();
             });
             var info = app.MapGroup("api/v1/user-info");
-            info.MapGet("mobile", (HttpContext c) => Ok(Info(c.Me(), new GetMobileUserInfoResultDto())));
+            info.MapGet("mobile", (HttpContext c) => Ok(Info(c.Me(), new GetMobileUserInfoResultDto { KycStatus = c.Me().KycStatus })));
             info.MapGet("web", (HttpContext c) => Ok(Info(c.Me(), new WebUserInfoResultDto())));
             info.MapGet("balance", (HttpContext c) => Ok(new GetUserBalanceResultDto { Amount = c.Me().Balance, Currency = c.Me().Currency }));
         }

@@ -17,6 +17,7 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public class ChangeKycStatusRequest
     {
+        public KycStatus Status { get; set; }
     }
 
     public enum ChangeKycStatusRequestErrorCodes { }
@@ -25,17 +26,29 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public class GenerateKycTokenResultDto
     {
+        public string Token { get; set; }
     }
 
     public enum GetUserNativeDevicesErrorCodes { }
 
-    public enum SendKycIntegrationNotificationErrorCodes { }
+    public enum SendKycIntegrationNotificationErrorCodes { NoNotificationDevice = 1 }
 
     public class SendKycIntegrationNotificationRequest
     {
+        public string Message { get; set; }
     }
 
     public class UserDevicesDto
     {
+        public List<UserDeviceDto> Devices { get; set; }
     }
+
+    public class UserDeviceDto
+    {
+        public string DeviceId { get; set; }
+
+        public string NotificationToken { get; set; }
+    }
+
+    public enum KycStatus { NotStarted, Pending, Approved, Rejected }
 }

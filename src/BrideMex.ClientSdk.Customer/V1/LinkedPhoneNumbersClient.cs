@@ -18,27 +18,43 @@ namespace BrideMex.ClientSdk.Customer.V1
         public Task<Response<DeleteLinkedPhoneNumberErrorCodes>> LinkedPhoneNumbersDeleteAsync(long id, CancellationToken cancellationToken) => SendAsync(new { id }, cancellationToken);
     }
 
-    public enum AddNewLinkedPhoneNumberErrorCodes { }
+    public enum AddNewLinkedPhoneNumberErrorCodes { InvalidOtp = 1 }
 
     public class AddNewLinkedPhoneNumberRequest
     {
+        public string PhoneNumber { get; set; }
+
+        public string Code { get; set; }
     }
 
-    public enum DeleteLinkedPhoneNumberErrorCodes { }
+    public enum DeleteLinkedPhoneNumberErrorCodes { UnknownLinkedPhoneNumber = 1 }
 
     public enum GetLinkedPhoneNumberErrorCodes { }
 
     public class GetLinkedPhoneNumberRequest
     {
+        public int? PageNumber { get; set; }
+
+        public int? PageSize { get; set; }
     }
 
-    public class LinkedPhoneNumberResultDto
+    public class LinkedPhoneNumberResultDto : Paginated<LinkedPhoneNumberDto>
     {
     }
 
-    public enum OrderLinkedPhoneNumberErrorCodes { }
+    public enum OrderLinkedPhoneNumberErrorCodes { UnknownLinkedPhoneNumber = 1 }
 
     public class OrderLinkedPhoneNumberRequest
     {
+        public List<long> Ids { get; set; }
+    }
+
+    public class LinkedPhoneNumberDto
+    {
+        public long Id { get; set; }
+
+        public string PhoneNumber { get; set; }
+
+        public int Priority { get; set; }
     }
 }

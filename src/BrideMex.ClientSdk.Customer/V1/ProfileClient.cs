@@ -16,17 +16,24 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public class GetProfileResultDto
     {
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
     }
 
-    public enum UpdateNotificationTokenErrorCodes { }
+    public enum UpdateNotificationTokenErrorCodes { EmptyNotificationToken = 1 }
 
     public class UpdateNotificationTokenRequest
     {
+        public string NotificationToken { get; set; }
     }
 
-    public enum UpdateProfileErrorCodes { }
+    public enum UpdateProfileErrorCodes { EmptyFirstName = 1 }
 
     public class UpdateProfileRequest
     {
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
     }
 }

@@ -20,6 +20,9 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public class GetContactServiceResultDto
     {
+        public string Email { get; set; }
+
+        public string PhoneNumber { get; set; }
     }
 
     public enum GetContactServiceSettingsErrorCodes { }
@@ -28,6 +31,7 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public class GetMobileUserInfoResultDto : WebUserInfoResultDto
     {
+        public KycStatus KycStatus { get; set; }
     }
 
     public enum GetUserBalanceErrorCodes { }
@@ -43,6 +47,11 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public class GetUserSipSettingsResultDto
     {
+        public string Username { get; set; }
+
+        public string Password { get; set; }
+
+        public string Domain { get; set; }
     }
 
     public enum GetWebUserInfoErrorCodes { }
