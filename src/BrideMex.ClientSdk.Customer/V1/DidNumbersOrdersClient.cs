@@ -21,42 +21,52 @@ namespace BrideMex.ClientSdk.Customer.V1
         public Task<Response<GetDidInformationResultDto, GetDidInformationErrorCodes>> OptionsAsync(CancellationToken cancellationToken) => SendAsync(null, cancellationToken);
     }
 
-    public enum CreateCcDidInvoiceErrorCodes { }
+    public enum CreateCcDidInvoiceErrorCodes { UnknownNumber = 1 }
 
     public class CreateCcDidInvoiceRequest
     {
+        public string Number { get; set; }
+
+        public int Period { get; set; }
     }
 
     public class CreateCcDidInvoiceResultDto
     {
+        public string TrxKey { get; set; }
     }
 
-    public enum GetDidAreasRequestErrorCodes { }
+    public enum GetDidAreasRequestErrorCodes { UnsupportedCountry = 1 }
 
     public class GetDidAreasResultDto
     {
+        public List<string> Areas { get; set; }
     }
 
     public enum GetDidInformationErrorCodes { }
 
     public class GetDidInformationResultDto
     {
+        public List<int> Periods { get; set; }
     }
 
-    public enum GetDidNumberListErrorCodes { }
+    public enum GetDidNumberListErrorCodes { UnknownCountry = 1 }
 
-    public class GetDidNumberListResult
+    public class GetDidNumberListResult : Paginated<DidNumberDto>
     {
     }
 
-    public enum GetDidNumberPriceDetailsErrorCodes { }
+    public enum GetDidNumberPriceDetailsErrorCodes { UnknownNumber = 1 }
 
     public class GetDidNumberPriceDetailsRequest
     {
+        public string Number { get; set; }
+
+        public int Period { get; set; }
     }
 
     public class GetDidNumberPriceDetailsResultDto
     {
+        public decimal Price { get; set; }
     }
 
     public enum GetValidDidCountriesErrorCodes { }
@@ -67,5 +77,21 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public class GetValidDidCountriesResultDto
     {
+        public List<CountryIso2> Countries { get; set; }
+    }
+
+    public class DidNumberDto
+    {
+        public string Number { get; set; }
+
+        public CountryIso2 Country { get; set; }
+
+        public string Area { get; set; }
+
+        public bool SmsSupport { get; set; }
+
+        public decimal Price { get; set; }
+
+        public IsoCurrency Currency { get; set; }
     }
 }
