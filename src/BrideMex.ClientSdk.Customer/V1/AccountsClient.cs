@@ -9,19 +9,28 @@ namespace BrideMex.ClientSdk.Customer.V1
         public Task<Response<OrderIdentifierDto, CreateTopupOrderErrorCodes>> CreateTopupOrderAsync(CreateTopupOrderRequest body, CancellationToken cancellationToken) => SendAsync(new { body }, cancellationToken);
     }
 
-    public enum CreateTopupInvoiceErrorCodes { }
+    public enum CreateTopupInvoiceErrorCodes { UnknownOrder = 1 }
 
     public class CreateTopupInvoiceRequest
     {
+        public Guid OrderId { get; set; }
     }
 
     public class CreateTopupInvoiceResultDto
     {
+        public string TrxKey { get; set; }
+
+        public decimal Amount { get; set; }
+
+        public string PaymentLink { get; set; }
     }
 
     public enum CreateTopupOrderErrorCodes { }
 
     public class CreateTopupOrderRequest
     {
+        public decimal Amount { get; set; }
+
+        public IsoCurrency Currency { get; set; }
     }
 }

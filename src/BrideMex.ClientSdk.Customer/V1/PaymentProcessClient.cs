@@ -12,21 +12,30 @@ namespace BrideMex.ClientSdk.Customer.V1
         public Task<Response<VerifyAppleTransactionErrorCodes>> VerifyAppleTransactionAsync(VerifyAppleTransactionRequest body, CancellationToken cancellationToken) => SendAsync(new { body }, cancellationToken);
     }
 
-    public enum GetPaymentResultErrorCodes { }
+    public enum GetPaymentResultErrorCodes { UnknownTransaction = 1 }
 
     public enum GetPurchaseHistoryErrorCodes { }
 
-    public class GetPurchaseHistoryResultDto
+    public class GetPurchaseHistoryResultDto : Paginated<PurchaseDto>
     {
     }
 
     public class PaymentResultDto
     {
+        public string Status { get; set; }
     }
 
-    public enum VerifyAppleTransactionErrorCodes { }
+    public enum VerifyAppleTransactionErrorCodes { TransactionNotPaid = 1, TransactionAlreadyVerified = 2 }
 
     public class VerifyAppleTransactionRequest
     {
+        public string TransactionId { get; set; }
+    }
+
+    public class PurchaseDto
+    {
+        public string TrxKey { get; set; }
+
+        public decimal Amount { get; set; }
     }
 }

@@ -9,13 +9,17 @@ namespace BrideMex.ClientSdk.Customer.V1
         public Task<Response<TopupVoucherResultDto, TopupVoucherErrorCodes>> TopupAsync(TopupVoucherRequest body, CancellationToken cancellationToken) => SendAsync(new { body }, cancellationToken);
     }
 
-    public enum TopupVoucherErrorCodes { }
+    public enum TopupVoucherErrorCodes { UnknownVoucher = 1, VoucherAlreadyUsed = 2 }
 
     public class TopupVoucherRequest
     {
+        public string Code { get; set; }
     }
 
     public class TopupVoucherResultDto
     {
+        public decimal Amount { get; set; }
+
+        public decimal Balance { get; set; }
     }
 }
