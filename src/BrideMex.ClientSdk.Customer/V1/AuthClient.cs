@@ -89,6 +89,9 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public class LoginRequestInputModel
     {
+        public string Username { get; set; }
+
+        public string Password { get; set; }
     }
 
     public enum RefreshTokenErrorCodes { InvalidRefreshToken = 1 }
@@ -148,9 +151,9 @@ namespace BrideMex.ClientSdk.Customer.V1
         public string SessionId { get; set; }
     }
 
-    public enum UserLoginErrorCodes { }
+    public enum UserLoginErrorCodes { InvalidCredentials = 1 }
 
-    public class UserLoginResultDto
+    public class UserLoginResultDto : RefreshTokenResultDto
     {
     }
 

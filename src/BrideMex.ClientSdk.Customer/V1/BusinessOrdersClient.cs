@@ -9,15 +9,28 @@ namespace BrideMex.ClientSdk.Customer.V1
         public Task<Response<OrderIdentifierDto, CreateBsSubscriptionOrderErrorCodes>> BusinessOrdersAsync(CreateBsSubscriptionOrderRequest body, CancellationToken cancellationToken) => SendAsync(new { body }, cancellationToken);
     }
 
-    public enum CreateBsSubscriptionOrderErrorCodes { }
+    public enum CreateBsSubscriptionOrderErrorCodes { UnknownBusiness = 1, UnknownPlan = 2 }
 
     public class CreateBsSubscriptionOrderRequest
     {
+        public Guid BusinessId { get; set; }
+
+        public int SubscriptionPlanId { get; set; }
     }
 
     public class GetBsSubscriptionPlanListDto
     {
+        public List<BsSubscriptionPlanDto> Plans { get; set; }
     }
 
     public enum GetBsSubscriptionPlanListErrorCodes { }
+
+    public class BsSubscriptionPlanDto
+    {
+        public int Id { get; set; }
+
+        public decimal Price { get; set; }
+
+        public IsoCurrency Currency { get; set; }
+    }
 }

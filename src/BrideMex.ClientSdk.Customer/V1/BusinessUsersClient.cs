@@ -27,25 +27,33 @@ namespace BrideMex.ClientSdk.Customer.V1
         public Task<Response<GetBsUserInfoResultDto, GetBsUserInfoErrorCodes>> InfoAsync(CancellationToken cancellationToken) => SendAsync(null, cancellationToken);
     }
 
-    public class BsExtensionListResultDto
+    public class BsExtensionListResultDto : Paginated<int>
     {
     }
 
-    public class BsUserListResultDto
+    public class BsUserListResultDto : Paginated<BsUserDto>
     {
     }
 
     public class BsUserUpdateDetailsDto
     {
+        public string Name { get; set; }
     }
 
-    public enum CreateBsUserErrorCodes { }
+    public enum CreateBsUserErrorCodes { UnknownBusiness = 1, ExtensionOutOfRange = 2, ExtensionTaken = 3 }
 
     public class CreateBsUserRequest
     {
+        public Guid BusinessId { get; set; }
+
+        public int Extension { get; set; }
+
+        public string Username { get; set; }
+
+        public string Password { get; set; }
     }
 
-    public enum DeleteBsUserErrorCodes { }
+    public enum DeleteBsUserErrorCodes { UnknownUser = 1 }
 
     public enum GetBsExtensionListErrorCodes { }
 
@@ -53,21 +61,48 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public class GetBsExtensionRangesResultDto
     {
+        public List<BsExtensionRangeDto> Ranges { get; set; }
     }
 
-    public enum GetBsUserInfoErrorCodes { }
+    public enum GetBsUserInfoErrorCodes { NotABusinessUser = 1 }
 
     public class GetBsUserInfoResultDto
     {
+        public BsBusinessDto Business { get; set; }
+
+        public int Extension { get; set; }
+
+        public BsSubscriptionPlanDto SubscriptionPlan { get; set; }
     }
 
     public enum GetBsUserListHandlerCodes { }
 
-    public enum UpdateBsUserErrorCodes { }
+    public enum UpdateBsUserErrorCodes { UnknownUser = 1 }
 
-    public enum UpdateBsUserSubscriptionErrorCodes { }
+    public enum UpdateBsUserSubscriptionErrorCodes { UnknownUser = 1, UnknownPlan = 2 }
 
     public class UpdateBsUserSubscriptionRequest
     {
+        public Guid UserId { get; set; }
+
+        public int SubscriptionPlanId { get; set; }
+    }
+
+    public class BsUserDto
+    {
+        public Guid Id { get; set; }
+
+        public string Username { get; set; }
+
+        public int Extension { get; set; }
+
+        public string Name { get; set; }
+    }
+
+    public class BsExtensionRangeDto
+    {
+        public int From { get; set; }
+
+        public int To { get; set; }
     }
 }

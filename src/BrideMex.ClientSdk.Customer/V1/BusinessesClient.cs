@@ -15,27 +15,42 @@ namespace BrideMex.ClientSdk.Customer.V1
         public Task<Response<UpdateBsBusinessErrorCodes>> BusinessesPutAsync(Guid id, ModifyBsBusinessRequest body, CancellationToken cancellationToken) => SendAsync(new { id, body }, cancellationToken);
     }
 
-    public enum CreateBsBusinessErrorCodes { }
+    public enum CreateBsBusinessErrorCodes { SubdomainTaken = 1 }
 
     public class CreateBsBusinessRequest
     {
+        public string Name { get; set; }
+
+        public string Subdomain { get; set; }
     }
 
     public class CreateBsBusinessResultDto
     {
+        public Guid Id { get; set; }
     }
 
     public enum GetBsBusinessListErrorCode { }
 
     public class GetBsBusinessListResultDto
     {
+        public List<BsBusinessDto> Businesses { get; set; }
     }
 
     public enum IsAvailableBsSubdomainRequestErrorCodes { }
 
     public class ModifyBsBusinessRequest
     {
+        public string Name { get; set; }
     }
 
-    public enum UpdateBsBusinessErrorCodes { }
+    public enum UpdateBsBusinessErrorCodes { UnknownBusiness = 1 }
+
+    public class BsBusinessDto
+    {
+        public Guid Id { get; set; }
+
+        public string Name { get; set; }
+
+        public string Subdomain { get; set; }
+    }
 }
