@@ -22,11 +22,18 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public class GetReferralStatisticsResultDto
     {
+        public int Referrals { get; set; }
+
+        public decimal Earned { get; set; }
+
+        public decimal Withdrawn { get; set; }
+
+        public decimal Receivable { get; set; }
     }
 
     public enum GetUserCommissionsErrorCodes { }
 
-    public class GetUserCommissionsResultDto
+    public class GetUserCommissionsResultDto : Paginated<CommissionDto>
     {
     }
 
@@ -34,19 +41,35 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public class GetWithdrawHistoryItemDto
     {
+        public decimal Amount { get; set; }
+
+        public WithdrawStatus Status { get; set; }
+
+        public DateTimeOffset RequestDate { get; set; }
     }
 
     public enum GetWithdrawalSettingsHandlerCodes { }
 
     public class GetWithdrawalSettingsResultDto
     {
+        public decimal MinimumAmount { get; set; }
     }
 
-    public enum WithdrawCommissionsErrorCodes { }
+    public enum WithdrawCommissionsErrorCodes { AmountAboveReceivable = 1, AmountBelowMinimum = 2 }
 
     public class WithdrawCommissionsRequest
     {
+        public decimal Amount { get; set; }
     }
 
-    public enum WithdrawStatus { }
+    public enum WithdrawStatus { Pending = 1, Paid = 2 }
+
+    public class CommissionDto
+    {
+        public string Code { get; set; }
+
+        public decimal Amount { get; set; }
+
+        public DateTimeOffset CreatedAt { get; set; }
+    }
 }

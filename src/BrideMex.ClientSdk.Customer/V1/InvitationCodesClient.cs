@@ -25,31 +25,55 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public class CheckInvitationCodeResultDto
     {
+        public CommissionPlanDto Plan { get; set; }
     }
 
-    public enum DeleteInvitationCodeErrorCodes { }
+    public enum DeleteInvitationCodeErrorCodes { UnknownInvitationCode = 1 }
 
-    public enum EditInvitationCodeErrorCodes { }
+    public enum EditInvitationCodeErrorCodes { UnknownInvitationCode = 1, UnknownPlan = 2 }
 
     public class EditInvitationCodeRequest
     {
+        public int PlanId { get; set; }
     }
 
-    public enum GenerateInvitationCodeErrorCodes { }
+    public enum GenerateInvitationCodeErrorCodes { CodeTaken = 1, UnknownPlan = 2 }
 
     public class GenerateInvitationCodeRequest
     {
+        public string Code { get; set; }
+
+        public int PlanId { get; set; }
     }
 
     public enum GetCommissionPlansErrorCodes { }
 
     public class GetCommissionPlansResultDto
     {
+        public List<CommissionPlanDto> Plans { get; set; }
     }
 
     public enum GetInvitationCodesErrorCodes { }
 
-    public class GetInvitationCodesResultDto
+    public class GetInvitationCodesResultDto : Paginated<InvitationCodeDto>
     {
+    }
+
+    public class InvitationCodeDto
+    {
+        public Guid Id { get; set; }
+
+        public string Code { get; set; }
+
+        public CommissionPlanDto Plan { get; set; }
+
+        public DateTimeOffset CreatedAt { get; set; }
+    }
+
+    public class CommissionPlanDto
+    {
+        public int Id { get; set; }
+
+        public decimal Rate { get; set; }
     }
 }
