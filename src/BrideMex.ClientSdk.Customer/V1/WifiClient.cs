@@ -30,59 +30,97 @@ namespace BrideMex.ClientSdk.Customer.V1
         public Task<Response<ExecutedVouchersList, GetExecutedVouchersErrorCodes>> UsedVouchersAsync(int? pageNumber, int? pageSize, CancellationToken cancellationToken) => SendAsync(new { pageNumber, pageSize }, cancellationToken);
     }
 
-    public enum ActivateGiftDataPlanErrorCodes { }
+    public enum ActivateGiftDataPlanErrorCodes { UnknownDataPlan = 1, GiftAlreadyActivated = 2 }
 
     public class ActivateGiftDataPlanRequest
     {
+        public int? DataPlanId { get; set; }
     }
 
-    public enum CalculateCustomTrafficErrorCodes { }
+    public enum CalculateCustomTrafficErrorCodes { UnknownTerritoryOrInvalidAmount = 1 }
 
     public class CalculateCustomTrafficResult
     {
+        public decimal DataGb { get; set; }
     }
 
     public enum GetSupportedCountriesErrorCodes { }
 
     public class GetSupportedCountriesResult
     {
+        public List<SupportedCountryDto> Countries { get; set; }
     }
 
-    public enum GetTerritoryDataPlansErrorCodes { }
+    public enum GetTerritoryDataPlansErrorCodes { UnknownCountry = 1 }
 
     public class GetTerritoryDataPlansResult
     {
+        public List<DataPlanDto> DataPlans { get; set; }
     }
 
     public enum GetUserRemainingTrafficErrorCodes { }
 
     public class GetUserRemainingTrafficResult
     {
+        public List<DataPlanDto> DataPlans { get; set; }
     }
 
-    public enum GetWifiCredentialsErrorCodes { }
+    public enum GetWifiCredentialsErrorCodes { NoDataInCountry = 1 }
 
-    public enum PurchaseTrafficErrorCodes { }
+    public enum PurchaseTrafficErrorCodes { UnknownDataPlanOrInvalidAmount = 1, InsufficientBalance = 2 }
 
     public class PurchaseTrafficRequest
     {
+        public int? DataPlanId { get; set; }
+
+        public decimal? Amount { get; set; }
+
+        public string TerritoryCode { get; set; }
     }
 
     public class PurchaseTrafficResultDto
     {
+        public decimal DataGb { get; set; }
+
+        public decimal Balance { get; set; }
     }
 
-    public enum RedeemVoucherForTrafficErrorCodes { }
+    public enum RedeemVoucherForTrafficErrorCodes { UnknownVoucher = 1, VoucherAlreadyUsed = 2 }
 
     public class RedeemVoucherForTrafficRequest
     {
+        public string Code { get; set; }
     }
 
     public class RedeemVoucherForTrafficResult
     {
+        public decimal DataGb { get; set; }
     }
 
     public class WifiCredentialsDto
     {
+        public string Password { get; set; }
+    }
+
+    public class SupportedCountryDto
+    {
+        public CountryIso2 CountryCode { get; set; }
+
+        public decimal PricePerGb { get; set; }
+
+        public IsoCurrency Currency { get; set; }
+    }
+
+    public class DataPlanDto
+    {
+        public int Id { get; set; }
+
+        public CountryIso2 CountryCode { get; set; }
+
+        public decimal DataGb { get; set; }
+
+        public decimal Price { get; set; }
+
+        public IsoCurrency Currency { get; set; }
     }
 }
