@@ -42,11 +42,5 @@ namespace CustomerApi
         }
 
         private static IEnumerable<Device> Devices(HttpContext c, Store s) => s.Devices.Values.Where(d => !d.Web && d.User == c.Me());
-
-        private static IResult Done(Action act)
-        {
-            act();
-            return Ok();
-        }
     }
 }

@@ -73,11 +73,5 @@ namespace CustomerApi
             list.Add(item);
             return item;
         }
-
-        private static IResult Done(Action change)
-        {
-            change();
-            return Ok();
-        }
     }
 }

@@ -40,7 +40,5 @@ namespace CustomerApi
             commissions.MapGet("statistics", (HttpContext c, Store s) => Ok(new GetReferralStatisticsResultDto { Referrals = s.Users.Count(u => c.Me().Codes.Contains(s.Code(u.InvitationCode))), Earned = c.Me().Commissions.Sum(x => x.Amount), Withdrawn = c.Me().Withdrawals.Sum(w => w.Status == WithdrawStatus.Paid ? w.Amount : 0), Receivable = c.Me().Receivable }));
             commissions.MapGet("settings", (Store s) => Ok(s.Seed<GetWithdrawalSettingsResultDto>("referral")));
         }
-
-        private static IResult Done(Action action) => Ok(action.DynamicInvoke());
     }
 }

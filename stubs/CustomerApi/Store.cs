@@ -114,6 +114,12 @@ namespace CustomerApi
 
         public static IResult Fail(Enum code) => Results.Json(new Response<int> { ErrorCode = Convert.ToInt32(code) }, statusCode: 400);
 
+        public static IResult Done(Action change)
+        {
+            change();
+            return Ok();
+        }
+
         public static Device Device(this HttpContext context) => (Device)context.Items["device"];
 
         public static User Me(this HttpContext context) => context.Device().User;
