@@ -18,47 +18,82 @@ namespace BrideMex.ClientSdk.Customer.V1
         public Task<Response<GetCallbackStatusResultDto, GetCallbackStatusErrorCodes>> CallbackStatusAsync(long id, CancellationToken cancellationToken) => SendAsync(new { id }, cancellationToken);
     }
 
-    public enum CallType { }
+    public enum CallType { Callback = 1, Outgoing = 2, Incoming = 3 }
 
     public class CallbackRequest
     {
+        public string CallerId { get; set; }
+
+        public string Destination { get; set; }
     }
 
-    public enum CallbackRequestErrorCodes { }
+    public enum CallbackRequestErrorCodes { InvalidNumber = 1 }
 
     public class CallbackResultDto
     {
+        public long CallbackId { get; set; }
     }
 
-    public enum GetCallHistoryListErrorCodes { }
+    public enum GetCallHistoryListErrorCodes { InvalidDateRange = 1 }
 
-    public class GetCallHistoryListResultDto
+    public class GetCallHistoryListResultDto : Paginated<CallHistoryDto>
     {
     }
 
-    public enum GetCallbackStatusErrorCodes { }
+    public enum GetCallbackStatusErrorCodes { UnknownCallback = 1 }
 
     public class GetCallbackStatusResultDto
     {
+        public string Status { get; set; }
     }
 
-    public enum GetCallbackTimeoutErrorCodes { }
+    public enum GetCallbackTimeoutErrorCodes { UnknownDestination = 1 }
 
     public class GetCallbackTimeoutRequest
     {
+        public string Destination { get; set; }
     }
 
     public class GetCallbackTimeoutResultDto
     {
+        public int TimeoutSeconds { get; set; }
     }
 
-    public enum GetTerminateCauseErrorCodes { }
+    public enum GetTerminateCauseErrorCodes { InvalidRange = 1 }
 
     public class GetTerminateCauseListDto
     {
+        public List<TerminateCauseDto> TerminateCauses { get; set; }
     }
 
     public class GetTerminateCauseRequest
     {
+        public int From { get; set; }
+
+        public int To { get; set; }
+    }
+
+    public class CallHistoryDto
+    {
+        public long Id { get; set; }
+
+        public string CallerId { get; set; }
+
+        public string Destination { get; set; }
+
+        public CallType CallType { get; set; }
+
+        public string Direction { get; set; }
+
+        public DateTimeOffset StartedAt { get; set; }
+
+        public string TerminateCause { get; set; }
+    }
+
+    public class TerminateCauseDto
+    {
+        public int Code { get; set; }
+
+        public string Name { get; set; }
     }
 }

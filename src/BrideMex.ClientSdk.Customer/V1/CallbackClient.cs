@@ -9,15 +9,15 @@ namespace BrideMex.ClientSdk.Customer.V1
         public Task<Response<CancelCallbackErrorCodes>> CancelAsync(long callbackId, CancellationToken cancellationToken) => SendAsync(new { callbackId }, cancellationToken);
     }
 
-    public enum CancelCallbackErrorCodes { }
+    public enum CancelCallbackErrorCodes { UnknownCallback = 1 }
 
-    public enum InitiateCallbackErrorCodes { }
+    public enum InitiateCallbackErrorCodes { InvalidNumber = 1 }
 
-    public class InitiateCallbackRequest
+    public class InitiateCallbackRequest : CallbackRequest
     {
     }
 
-    public class InitiateCallbackResultDto
+    public class InitiateCallbackResultDto : CallbackResultDto
     {
     }
 }

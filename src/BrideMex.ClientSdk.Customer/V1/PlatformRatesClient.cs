@@ -14,15 +14,23 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public class AreaRateDto
     {
+        public string Area { get; set; }
+
+        public string Prefix { get; set; }
+
+        public decimal Rate { get; set; }
+
+        public IsoCurrency Currency { get; set; }
     }
 
-    public enum GetCallRatesByCountryCodeErrorCodes { }
+    public enum GetCallRatesByCountryCodeErrorCodes { UnknownCurrency = 1, UnknownCountryCode = 2 }
 
-    public enum GetCallRatesByDestinationNumberErrorCodes { }
+    public enum GetCallRatesByDestinationNumberErrorCodes { UnknownCurrency = 1, UnknownDestinationNumber = 2 }
 
-    public enum GetCallRatesByDestinationNumbersErrorCodes { }
+    public enum GetCallRatesByDestinationNumbersErrorCodes { UnknownCurrency = 1, UnknownDestinationNumber = 2 }
 
     public class GetCallRatesByDestinationNumbersResultDto
     {
+        public List<AreaRateDto> Rates { get; set; }
     }
 }
