@@ -1,5 +1,5 @@
-using System.Net.Http.Headers;
 using System.Text;
+using static BrideMex.ClientSdk.Customer.Tests.StandIn;
 
 namespace BrideMex.ClientSdk.Customer.Tests
 {
@@ -20,19 +20,11 @@ namespace BrideMex.ClientSdk.Customer.Tests
         public async Task SignsInByEmailOtpCreatingTheUserOnceAndRejectsAWrongCode()
         {
             var http = api.CreateClient();
-            var auth = api.Client<AuthClient>(http);
-            var deviceCode = await api.RegisterAsync(http);
-            await auth.RequestEmailOtpAsync(new RequestEmailOtpRequest { Email = "otp@example.com" });
-            var wrong = await auth.VerifyEmailOtpAsync(new VerifyEmailOtpRequest { Email = "otp@example.com", Code = "000000", DeviceCode = deviceCode });
-            Assert.Equal(VerifyEmailOtpErrorCodes.InvalidOtp, wrong.ErrorCode);
-            var first = await auth.VerifyEmailOtpAsync(new VerifyEmailOtpRequest { Email = "otp@example.com", Code = api.LastCode("otp@example.com"), DeviceCode = deviceCode });
-            Assert.True(first.Result.IsNewUser);
-            await auth.RequestEmailOtpAsync(new RequestEmailOtpRequest { Email = "otp@example.com" });
-            var again = await auth.VerifyEmailOtpAsync(new VerifyEmailOtpRequest { Email = "otp@example.com", Code = api.LastCode("otp@example.com"), DeviceCode = deviceCode });
-            Assert.False(again.Result.IsNewUser);
-            http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", again.Result.AccessToken);
-            var info = await api.Client<UserInfoClient>(http).MobileAsync();
-            Assert.Equal("otp@example.com", info.Result.Email);
+            Assert.Equal(VerifyEmailOtpErrorCodes.InvalidOtp, (await api.EmailOtpAsync(http, "otp@example.com", "000000")).ErrorCode);
+            Assert.True((await api.EmailOtpAsync(http, "otp@example.com")).Result.IsNewUser);
+            var again = (await api.EmailOtpAsync(http, "otp@example.com")).Result;
+            Assert.False(again.IsNewUser);
+            Assert.Equal("otp@example.com", (await api.Client<UserInfoClient>(Bearer(http, again)).MobileAsync()).Result.Email);
         }
 
         [Fact]
@@ -40,13 +32,11 @@ namespace BrideMex.ClientSdk.Customer.Tests
         {
             var http = api.CreateClient();
             var auth = api.Client<AuthClient>(http);
-            var deviceCode = await api.RegisterAsync(http);
             var payload = Convert.ToBase64String(Encoding.UTF8.GetBytes("{\"email\":\"ext@example.com\"}")).TrimEnd('=');
-            var tokens = await auth.VerifyExternalEmailAsync(new VerifyExternalEmailRequest { IdToken = "eyJhbGciOiJub25lIn0." + payload + ".", DeviceCode = deviceCode });
-            http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", tokens.Result.AccessToken);
-            Assert.Equal("ext@example.com", (await api.Client<UserInfoClient>(http).WebAsync()).Result.Email);
-            var malformed = await auth.VerifyExternalEmailAsync(new VerifyExternalEmailRequest { IdToken = "not-a-jwt", DeviceCode = deviceCode });
+            var tokens = await auth.VerifyExternalEmailAsync(new VerifyExternalEmailRequest { IdToken = "eyJhbGciOiJub25lIn0." + payload + ".", DeviceCode = await api.RegisterAsync(http) });
+            var malformed = await auth.VerifyExternalEmailAsync(new VerifyExternalEmailRequest { IdToken = "not-a-jwt", DeviceCode = await api.RegisterAsync(http) });
             Assert.Equal(VerifyExternalEmailErrorCodes.InvalidIdToken, malformed.ErrorCode);
+            Assert.Equal("ext@example.com", (await api.Client<UserInfoClient>(Bearer(http, tokens.Result)).WebAsync()).Result.Email);
         }
 
         [Fact]
@@ -54,12 +44,10 @@ namespace BrideMex.ClientSdk.Customer.Tests
         {
             var http = api.CreateClient();
             var auth = api.Client<AuthClient>(http);
-            var deviceCode = await api.RegisterAsync(http);
             Assert.Equal(RequestPhoneOtpErrorCodes.InvalidPhoneNumber, (await auth.RequestPhoneOtpAsync(new RequestPhoneOtpInputModel { PhoneNumber = "12" })).ErrorCode);
             await auth.RequestPhoneOtpAsync(new RequestPhoneOtpInputModel { PhoneNumber = "+525512345678" });
-            var tokens = await auth.VerifyPhoneOtpAsync(new VerifyPhoneOtpRequest { PhoneNumber = "+525512345678", Code = api.LastCode("+525512345678"), DeviceCode = deviceCode });
-            http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", tokens.Result.AccessToken);
-            Assert.Equal("+525512345678", (await api.Client<UserInfoClient>(http).MobileAsync()).Result.PhoneNumber);
+            var tokens = await auth.VerifyPhoneOtpAsync(new VerifyPhoneOtpRequest { PhoneNumber = "+525512345678", Code = api.LastCode("+525512345678"), DeviceCode = await api.RegisterAsync(http) });
+            Assert.Equal("+525512345678", (await api.Client<UserInfoClient>(Bearer(http, tokens.Result)).MobileAsync()).Result.PhoneNumber);
         }
 
         [Fact]
@@ -67,29 +55,24 @@ namespace BrideMex.ClientSdk.Customer.Tests
         {
             var http = api.CreateClient();
             var auth = api.Client<AuthClient>(http);
-            var deviceCode = await api.RegisterAsync(http);
-            await auth.RequestEmailOtpAsync(new RequestEmailOtpRequest { Email = "refresh@example.com" });
-            var tokens = await auth.VerifyEmailOtpAsync(new VerifyEmailOtpRequest { Email = "refresh@example.com", Code = api.LastCode("refresh@example.com"), DeviceCode = deviceCode });
-            var refreshed = await auth.RefreshTokenAsync(new RefreshTokenRequest { RefreshToken = tokens.Result.RefreshToken });
-            Assert.NotEqual(tokens.Result.AccessToken, refreshed.Result.AccessToken);
-            var reused = await auth.RefreshTokenAsync(new RefreshTokenRequest { RefreshToken = tokens.Result.RefreshToken });
-            Assert.Equal(RefreshTokenErrorCodes.InvalidRefreshToken, reused.ErrorCode);
+            var tokens = (await api.EmailOtpAsync(http, "refresh@example.com")).Result;
+            var refreshed = await auth.RefreshTokenAsync(new RefreshTokenRequest { RefreshToken = tokens.RefreshToken });
+            Assert.NotEqual(tokens.AccessToken, refreshed.Result.AccessToken);
+            Assert.Equal(RefreshTokenErrorCodes.InvalidRefreshToken, (await auth.RefreshTokenAsync(new RefreshTokenRequest { RefreshToken = tokens.RefreshToken })).ErrorCode);
         }
 
         [Fact]
         public async Task LogsAWebDeviceInByAQrCodeThatTheMobileUserConnected()
         {
-            var mobile = await api.SignInAsync("qr@example.com");
             var web = api.CreateClient();
             var auth = api.Client<AuthClient>(web);
             var sessionId = (await auth.RegisterWebDeviceAsync(new RegisterWebDeviceRequestInputModel { DeviceId = "browser" })).Result.SessionId;
             var qrCode = (await auth.GenerateQrCodeAsync(new GenerateQrCodeRequest { SessionId = sessionId })).Result.QrCode;
-            var early = await auth.LoginByQrCodeAsync(new LoginByQrCodeRequestInputModel { SessionId = sessionId, QrCode = qrCode });
-            Assert.Equal(LoginByQrCodeErrorCodes.QrCodeNotConnected, early.ErrorCode);
-            Assert.True((await api.Client<AuthClient>(mobile).ConnectQrCodeAsync(new ConnectQrCodeRequest { QrCode = qrCode })).IsSuccess);
-            var tokens = await auth.LoginByQrCodeAsync(new LoginByQrCodeRequestInputModel { SessionId = sessionId, QrCode = qrCode });
-            web.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", tokens.Result.AccessToken);
-            Assert.Equal("qr@example.com", (await api.Client<UserInfoClient>(web).WebAsync()).Result.Email);
+            var login = new LoginByQrCodeRequestInputModel { SessionId = sessionId, QrCode = qrCode };
+            Assert.Equal(LoginByQrCodeErrorCodes.QrCodeNotConnected, (await auth.LoginByQrCodeAsync(login)).ErrorCode);
+            Assert.True((await api.Client<AuthClient>(await api.SignInAsync("qr@example.com")).ConnectQrCodeAsync(new ConnectQrCodeRequest { QrCode = qrCode })).IsSuccess);
+            var tokens = await auth.LoginByQrCodeAsync(login);
+            Assert.Equal("qr@example.com", (await api.Client<UserInfoClient>(Bearer(web, tokens.Result)).WebAsync()).Result.Email);
         }
 
         [Fact]
@@ -98,9 +81,9 @@ namespace BrideMex.ClientSdk.Customer.Tests
             var first = await api.SignInAsync("sessions@example.com");
             var second = await api.SignInAsync("sessions@example.com");
             var secondDevice = api.Store.Devices.Values.Single(d => d.AccessToken == second.DefaultRequestHeaders.Authorization.Parameter).Id;
+            Assert.Equal(RevokeSessionErrorCodes.SessionNotFound, (await api.Client<AuthClient>(first).RevokeSessionAsync(new RevokeSessionRequest { SessionId = "unknown" })).ErrorCode);
             Assert.True((await api.Client<AuthClient>(first).RevokeSessionAsync(new RevokeSessionRequest { SessionId = secondDevice })).IsSuccess);
-            var revoked = await Assert.ThrowsAsync<ApiException>(() => api.Client<UserInfoClient>(second).BalanceAsync());
-            Assert.Equal(401, revoked.StatusCode);
+            Assert.Equal(401, (await Assert.ThrowsAsync<ApiException>(() => api.Client<UserInfoClient>(second).BalanceAsync())).StatusCode);
             Assert.True((await api.Client<AuthClient>(first).LogoutAsync()).IsSuccess);
             await Assert.ThrowsAsync<ApiException>(() => api.Client<UserInfoClient>(first).BalanceAsync());
         }
@@ -112,16 +95,14 @@ namespace BrideMex.ClientSdk.Customer.Tests
             var id = (await api.Client<UserInfoClient>(http).MobileAsync()).Result.Id;
             Assert.True((await api.Client<AuthClient>(http).DeleteAccountAsync()).IsSuccess);
             await Assert.ThrowsAsync<ApiException>(() => api.Client<UserInfoClient>(http).MobileAsync());
-            var again = await api.SignInAsync("delete@example.com");
-            Assert.NotEqual(id, (await api.Client<UserInfoClient>(again).MobileAsync()).Result.Id);
+            Assert.NotEqual(id, (await api.Client<UserInfoClient>(await api.SignInAsync("delete@example.com")).MobileAsync()).Result.Id);
         }
 
         [Fact]
         public async Task ShowsTheBalanceInTheUsersCurrency()
         {
-            var balance = await api.Client<UserInfoClient>(await api.SignInAsync()).BalanceAsync();
-            Assert.Equal(0m, balance.Result.Amount);
-            Assert.Equal(IsoCurrency.USD, balance.Result.Currency);
+            var balance = (await api.Client<UserInfoClient>(await api.SignInAsync()).BalanceAsync()).Result;
+            Assert.Equal((0m, IsoCurrency.USD), (balance.Amount, balance.Currency));
         }
     }
 }

@@ -17,16 +17,23 @@ namespace BrideMex.ClientSdk.Customer.Tests
 
         public async Task<string> RegisterAsync(HttpClient http) => (await Client<AuthClient>(http).RegisterDeviceAsync(new RegisterDeviceRequest { DeviceId = "phone" })).Result.DeviceCode;
 
+        public async Task<Response<AuthenticateByEmailResultDto, VerifyEmailOtpErrorCodes>> EmailOtpAsync(HttpClient http, string email, string code = null)
+        {
+            var auth = Client<AuthClient>(http);
+            await auth.RequestEmailOtpAsync(new RequestEmailOtpRequest { Email = email });
+            return await auth.VerifyEmailOtpAsync(new VerifyEmailOtpRequest { Email = email, Code = code ?? LastCode(email), DeviceCode = await RegisterAsync(http) });
+        }
+
+        public static HttpClient Bearer(HttpClient http, RefreshTokenResultDto tokens)
+        {
+            http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", tokens.AccessToken);
+            return http;
+        }
+
         public async Task<HttpClient> SignInAsync(string email = null)
         {
             var http = CreateClient();
-            var auth = Client<AuthClient>(http);
-            var deviceCode = await RegisterAsync(http);
-            email ??= Guid.NewGuid().ToString("N") + "@example.com";
-            await auth.RequestEmailOtpAsync(new RequestEmailOtpRequest { Email = email });
-            var tokens = await auth.VerifyEmailOtpAsync(new VerifyEmailOtpRequest { Email = email, Code = LastCode(email), DeviceCode = deviceCode });
-            http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", tokens.Result.AccessToken);
-            return http;
+            return Bearer(http, (await EmailOtpAsync(http, email ?? Guid.NewGuid().ToString("N") + "@example.com")).Result);
         }
     }
 }
