@@ -21,47 +21,80 @@ namespace BrideMex.ClientSdk.Customer.V1
         public Task<Response<GetCloudSimCardInformationResultDto, GetCloudSimCardInformationErrorCodes>> OptionsAsync(CancellationToken cancellationToken) => SendAsync(null, cancellationToken);
     }
 
-    public enum CreateCsInvoiceErrorCodes { }
+    public enum CreateCsInvoiceErrorCodes { UnknownOrder = 1 }
 
     public class CreateCsInvoiceRequest
     {
+        public Guid OrderId { get; set; }
     }
 
     public class CreateCsInvoiceResultDto
     {
+        public string TrxKey { get; set; }
     }
 
-    public enum CreateCsOrderErrorCodes { }
+    public enum CreateCsOrderErrorCodes { UnknownSimCard = 1, UnknownPlan = 2 }
 
-    public class CreateCsOrderRequest
+    public class CreateCsOrderRequest : GetCsSimCardPriceDetailsRequest
     {
+        public string DeliveryAddress { get; set; }
     }
 
     public enum GetCarrierSummaryErrorCodes { }
 
     public class GetCarrierSummaryResultDto
     {
+        public List<CarrierPlanDto> Plans { get; set; }
     }
 
     public enum GetCloudSimCardInformationErrorCodes { }
 
     public class GetCloudSimCardInformationResultDto
     {
+        public List<string> Countries { get; set; }
     }
 
-    public enum GetCloudSimCardListErrorCodes { }
+    public enum GetCloudSimCardListErrorCodes { InvalidNumberQueryType = 1 }
 
-    public class GetCloudSimCardListResult
+    public class GetCloudSimCardListResult : Paginated<CloudSimCardDto>
     {
     }
 
-    public enum GetCsSimCardPriceDetailsErrorCodes { }
+    public enum GetCsSimCardPriceDetailsErrorCodes { UnknownSimCard = 1, UnknownPlan = 2 }
 
     public class GetCsSimCardPriceDetailsRequest
     {
+        public Guid SimCardId { get; set; }
+
+        public Guid PlanId { get; set; }
     }
 
-    public class GetCsSimCardPriceDetailsResultDto
+    public class GetCsSimCardPriceDetailsResultDto : CsPriceDto
     {
+    }
+
+    public class CsPriceDto
+    {
+        public decimal Price { get; set; }
+
+        public IsoCurrency Currency { get; set; }
+    }
+
+    public class CarrierPlanDto : CsPriceDto
+    {
+        public Guid Id { get; set; }
+
+        public string Carrier { get; set; }
+    }
+
+    public class CloudSimCardDto : CsPriceDto
+    {
+        public Guid Id { get; set; }
+
+        public string Number { get; set; }
+
+        public string Country { get; set; }
+
+        public string Carrier { get; set; }
     }
 }

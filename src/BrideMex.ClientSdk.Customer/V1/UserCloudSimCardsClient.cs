@@ -48,18 +48,25 @@ namespace BrideMex.ClientSdk.Customer.V1
         public Task<Response<AdditionalPortActivationCostDto, GetAdditionalPortActivationCostErrorCodes>> AdditionalActivationGetAsync(Guid id, CancellationToken cancellationToken) => SendAsync(new { id }, cancellationToken);
     }
 
-    public enum ActivateSharedSimCardErrorCodes { }
+    public enum ActivateSharedSimCardErrorCodes { SimCardNotFound = 1 }
 
     public class ActivateSharedSimCardRequest
     {
     }
 
-    public class AdditionalPortActivationCostDto
+    public class AdditionalPortActivationCostDto : CsPriceDto
     {
     }
 
     public class CloudSimInfoDto
     {
+        public Guid Id { get; set; }
+
+        public string Number { get; set; }
+
+        public string DeliveryAddress { get; set; }
+
+        public int Activations { get; set; }
     }
 
     public enum DeleteConversationErrorCodes { }
@@ -68,23 +75,24 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public enum DeleteConversationMessagesErrorCodes { }
 
-    public enum GetAdditionalPortActivationCostErrorCodes { }
+    public enum GetAdditionalPortActivationCostErrorCodes { SimCardNotFound = 1 }
 
-    public enum GetCloudSimInfoErrorCodes { }
+    public enum GetCloudSimInfoErrorCodes { SimCardNotFound = 1 }
 
     public enum GetConversationMessagesErrorCodes { }
 
     public class GetConversationMessagesResultDto
     {
+        public List<CsMessageDto> Messages { get; set; }
     }
 
-    public enum GetConversationsErrorCodes { }
+    public enum GetConversationsErrorCodes { SimCardNotFound = 1 }
 
-    public class GetConversationsResultDto
+    public class GetConversationsResultDto : Paginated<ConversationDto>
     {
     }
 
-    public enum GetSimCardPortStatusErrorCodes { }
+    public enum GetSimCardPortStatusErrorCodes { SimCardNotFound = 1 }
 
     public class GetSimCardPortStatusRequest
     {
@@ -92,43 +100,73 @@ namespace BrideMex.ClientSdk.Customer.V1
 
     public enum GetUserSimCardsErrorCodes { }
 
-    public class GetUserSimCardsList
+    public class GetUserSimCardsList : Paginated<CloudSimInfoDto>
     {
     }
 
     public class GetUserSimCardsRequest
     {
+        public int? PageNumber { get; set; }
+
+        public int? PageSize { get; set; }
     }
 
-    public enum PurchaseAdditionalPortActivationErrorCodes { }
+    public enum PurchaseAdditionalPortActivationErrorCodes { SimCardNotFound = 1, InvalidCount = 2, InsufficientBalance = 3 }
 
-    public enum ResendMessageErrorCodes { }
+    public enum ResendMessageErrorCodes { UnknownMessage = 1 }
 
     public class ResendMessageRequest
     {
+        public Guid MessageId { get; set; }
     }
 
-    public enum SendMessageErrorCodes { }
+    public enum SendMessageErrorCodes { SimCardNotFound = 1 }
 
     public class SendMessageRequest
     {
+        public Guid CloudSimId { get; set; }
+
+        public string To { get; set; }
+
+        public string Text { get; set; }
     }
 
     public class SendMessageResultDto
     {
+        public Guid MessageId { get; set; }
     }
 
-    public enum SharedPortEstimatedTimeOfArrivalErrorCodes { }
+    public enum SharedPortEstimatedTimeOfArrivalErrorCodes { SimCardNotFound = 1 }
 
     public class SharedPortEstimatedTimeOfArrivalResultDto
     {
+        public DateTimeOffset? EstimatedTimeOfArrival { get; set; }
     }
 
-    public enum SimBankBindingStatus { }
+    public enum SimBankBindingStatus { NotBound, Binding, Bound }
 
     public enum UpdateLastSeenOfConversationErrorCodes { }
 
     public class UpdateLastSeenOfConversationRequest
     {
+        public DateTimeOffset LastSeen { get; set; }
+    }
+
+    public class ConversationDto
+    {
+        public Guid Id { get; set; }
+
+        public string Number { get; set; }
+
+        public int UnreadCount { get; set; }
+    }
+
+    public class CsMessageDto
+    {
+        public Guid Id { get; set; }
+
+        public string Text { get; set; }
+
+        public DateTimeOffset SentAt { get; set; }
     }
 }
